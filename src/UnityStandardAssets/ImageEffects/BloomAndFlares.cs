@@ -1,0 +1,34 @@
+using UnityEngine;
+
+namespace UnityStandardAssets.ImageEffects
+{
+    /// <summary>
+    /// These explicit values are the integers that serialized settings store. Renumbering changes
+    /// the meaning of saved choices.
+    /// </summary>
+    public enum LensflareStyle34
+    {
+        Ghosting = 0,
+        Anamorphic = 1,
+        Combined = 2,
+    }
+
+    public enum TweakMode34
+    {
+        Basic = 0,
+        Complex = 1,
+    }
+
+    public enum HDRBloomMode
+    {
+        Auto = 0,
+        On = 1,
+        Off = 2,
+    }
+
+    public enum BloomScreenBlendMode
+    {
+        Screen = 0,
+        Add = 1,
+    }
+}
