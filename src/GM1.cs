@@ -57,7 +57,7 @@ public class GM1 : MonoBehaviour {
 	}
 	
 	public void showInterstitialAd(){
-		
+		AdsManager.Instance.ShowInterstitial();
 	}
 	
 	void Interstitial_OnAdClosed(object sender,System.EventArgs e) {

@@ -53,7 +53,7 @@ public class GM4 : MonoBehaviour {
 	}
 	
 	public void showInterstitialAd(){
-	
+		AdsManager.Instance.ShowInterstitial();
 	}
 
 	void Interstitial_OnAdClosed(object sender,System.EventArgs e) {
