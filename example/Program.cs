@@ -111,11 +111,11 @@ public class Program {
 	static void Show (string step) {
 		Console.WriteLine("== scene " + scene + ": " + step);
 		foreach (MonoBehaviour script in scripts) {
-			List<GameObject> objects = script.GetType().GetFields().Where(f => f.FieldType == typeof(GameObject))
+			List<GameObject> held = script.GetType().GetFields().Where(f => f.FieldType == typeof(GameObject))
 				.Select(f => (GameObject)f.GetValue(script)).Where(o => o != null).ToList();
-			if (objects.Count > 0)
-				Console.WriteLine("   " + script.GetType().Name + " shows [" + string.Join(" ", objects.Where(o => o.activeSelf).Select(o => o.name))
-					+ "], hides [" + string.Join(" ", objects.Where(o => !o.activeSelf).Select(o => o.name)) + "]");
+			if (held.Count > 0)
+				Console.WriteLine("   " + script.GetType().Name + " shows [" + string.Join(" ", held.Where(o => o.activeSelf).Select(o => o.name))
+					+ "], hides [" + string.Join(" ", held.Where(o => !o.activeSelf).Select(o => o.name)) + "]");
 			Timer timer = script as Timer;
 			if (timer != null)
 				Console.WriteLine("   countdown " + timer.text.text + " in " + timer.text.color);
