@@ -12,7 +12,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job of ../shared/JOBS.md, then the branches the jobs rest on. Each script is added to
+/// One test a job the scripts offer, then the branches the jobs rest on. Each script is added to
 /// an object as the example does, its fields filled, Start and Update called and its buttons pressed.
 /// </summary>
 public class JobTests {
@@ -75,7 +75,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job1_LevelCompletes_SavesItsCode_AndAsksForAdsOnce () {
+	public void LevelCompletes_SavesItsCode_AndAsksForAdsOnce () {
 		for (int n = 1; n <= 7; n++) {
 			Reset();
 			string complete = n == 2 ? "LevelComple" : "LevelComplete";
@@ -97,7 +97,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job2_Level8Completes_ShowsA8_AndSavesNoCode () {
+	public void Level8Completes_ShowsA8_AndSavesNoCode () {
 		GM8 level = Add<GM8>("LevelComplete", "a8");
 		foreach (FieldInfo enemy in Enemies(typeof(GM8)))
 			UnityEngine.Object.Destroy(Get(level, enemy.Name));
@@ -126,7 +126,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job3_EachCodeUnlocksItsLevels_AndNoKnownCodeLeavesTheScene () {
+	public void EachCodeUnlocksItsLevels_AndAnyOtherCodeLeavesTheScene () {
 		// By code 0 (no key) to 8: how many g pairs it unlocks; it also shows a of that number.
 		int[] pairsFor = { 0, 3, 4, 1, 2, 5, 6, 7, 0 };
 		string[] lockedAtStart = Enumerable.Range(1, 7).SelectMany(k => new[] { "g" + (2 * k - 1), "a" + k }).ToArray();
@@ -144,7 +144,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job4_LevelSelect_ShowsTheBottomBanner_AndLoadsLevelNAsSceneNPlusOne () {
+	public void LevelSelect_ShowsTheBottomBanner_AndLoadsLevelNAsSceneNPlusOne () {
 		LevelManager select = Add<LevelManager>("l1");
 		Assert.Equal("bottom", AdsManager.Instance.banner);
 		for (int n = 1; n <= 8; n++) {
@@ -156,7 +156,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job5_MainMenu_PlaysAndQuitsThroughTheQuitPanel () {
+	public void MainMenu_PlaysAndQuitsThroughTheQuitPanel () {
 		MainM menu = Add<MainM>("quitpanel");
 		Assert.Equal("top", AdsManager.Instance.banner);
 		GameObject[] panels = { menu.a1, menu.a2, menu.a3, menu.a4, menu.a5, menu.logoo };
@@ -177,7 +177,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job6_LinksOpenTheirStorePages_AndShareHandsOnTheGamesLink () {
+	public void LinksOpenTheirStorePages_AndShareHandsOnTheGamesLink () {
 		MainM menu = Add<MainM>();
 		string[] links = { "RateUS", "More", "IMTrack", "gaalaxyattack", "IMcarstunt", "woodocargo" };
 		string[] opened = links.Select(link => {
@@ -191,7 +191,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job7_AfterLevel_NextAndRetryLoadScene1_HomeAndBackLoadScene0 () {
+	public void AfterLevel_NextAndRetryLoadScene1_HomeAndBackLoadScene0 () {
 		ManageSecenShifting buttons = Add<ManageSecenShifting>();
 		foreach (var press in new (Action, int)[] { (buttons.NextLevel, 1), (buttons.Retry, 1), (buttons.Home, 0), (buttons.back, 0) }) {
 			Application.loadedLevel = 5;
@@ -202,7 +202,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job8_BackKey_QuitsTheGameOnRelease () {
+	public void BackKey_QuitsTheGameOnRelease () {
 		StartAppBackPlugin plugin = Add<StartAppBackPlugin>();
 		Update(plugin);
 		Assert.False(Application.quitRequested);
@@ -221,7 +221,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job9_Countdown_FallsEachFrame_AndFailsTheLevelOnceBelowZero () {
+	public void Countdown_FallsEachFrame_AndFailsTheLevelOnceBelowZero () {
 		Timer timer = Add<Timer>("levelfail");
 		Update(timer);
 		Assert.Equal("9", timer.text.text);
@@ -254,7 +254,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void Job10_Pause_ShowsThePausePanel_AndResumeUndoesIt () {
+	public void Pause_ShowsThePausePanel_AndResumeUndoesIt () {
 		AdsManager.Instance.ShowBannerAtTop();
 		pausemanager menu = Add<pausemanager>("paus1");
 		Assert.Equal("hidden", AdsManager.Instance.banner);
